@@ -203,6 +203,25 @@ namespace MelmeTro
         };
         unsafe private Burner._Callback* m_pCallback;
         
+        //the engine callbacks in Module, as the engine takes them
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct _Callback
+        {
+            public nint OnProcessEvent;
+            public nint OnFinalizeEvent;
+            public nint OnStartVerifyEvent;
+            public nint OnVerifyDoneEvent;
+        }
+
+        unsafe public Burner()
+        {
+            m_pclass = this;
+            m_pCallback = (Burner._Callback*)Marshal.AllocHGlobal(sizeof(Burner._Callback));
+            m_pCallback->OnProcessEvent = Marshal.GetFunctionPointerForDelegate(Module.m_pfnOnProcessEvent);
+            m_pCallback->OnFinalizeEvent = Marshal.GetFunctionPointerForDelegate(Module.m_pfnOnFinalizeEvent);
+            m_pCallback->OnStartVerifyEvent = Marshal.GetFunctionPointerForDelegate(Module.m_pfnOnStartVerifyEvent);
+            m_pCallback->OnVerifyDoneEvent = Marshal.GetFunctionPointerForDelegate(Module.m_pfnOnVerifyDoneEvent);
+        }
 
         
         //delegates

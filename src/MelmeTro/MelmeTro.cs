@@ -803,6 +803,56 @@ internal partial class Module
     public static extern int StopMpegAction();
 
     [SuppressUnmanagedCodeSecurity]
+    [DllImport(
+        "FBNATIVE32.DLL",
+        CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        PreserveSig=true)]
+    public static extern int SetProcessEventCallback(
+        nint p0,
+        nint p1
+    );
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport(
+        "FBNATIVE32.DLL",
+        CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        PreserveSig=true)]
+    public static extern int SetFinalizeEventCallback(
+        nint p0,
+        nint p1
+    );
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport(
+        "FBNATIVE32.DLL",
+        CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        PreserveSig=true)]
+    public static extern int SetStartVerifyEventCallback(
+        nint p0,
+        nint p1
+    );
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport(
+        "FBNATIVE32.DLL",
+        CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        PreserveSig=true)]
+    public static extern int SetVerifyDoneEventCallback(
+        nint p0,
+        nint p1
+    );
+
+    [SuppressUnmanagedCodeSecurity]
+    [DllImport(
+        "FBNATIVE32.DLL",
+        CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+        PreserveSig=true)]
+    public static extern int SetEraseDoneEventCallback(
+        nint p0,
+        nint p1
+    );
+
+    [SuppressUnmanagedCodeSecurity]
     [DllImport("USER32.DLL", PreserveSig=true)]
     public static extern unsafe int UnregisterClassA(
         sbyte* p0,
@@ -1556,6 +1606,33 @@ internal partial class Module
         return result;
     }
 
+    public static unsafe ATL.d* sn(ATL.d* self, ATL.d* result, int iFirst, int nCount)
+    {
+        ATL.CStringData* data = SimpleStringGetData((ATL.w*)self);
+        int length = *(int*)((nint)data + 4);
+        if (iFirst < 0)
+        {
+            iFirst = 0;
+        }
+        if (nCount < 0)
+        {
+            nCount = 0;
+        }
+        if (iFirst + nCount > length)
+        {
+            nCount = length - iFirst;
+        }
+        if (iFirst > length)
+        {
+            nCount = 0;
+        }
+        if (iFirst == 0 && nCount == length)
+        {
+            return CStringCtor(result, self);
+        }
+        return CStringCtor(result, (sbyte*)(*(int*)self + iFirst), nCount, (ATL.IAtlStringMgr*)*(int*)data);
+    }
+
     public static unsafe void BurnDlgSetBufferProgress(CBurnDlg* self, float fProgress, [MarshalAs(UnmanagedType.U1)] bool bEmpty)
     {
         if (bEmpty && fProgress <= 0d)
@@ -1585,6 +1662,22 @@ internal partial class Module
         DDX_Check(pDX, 202, (int*)((nint)self + 120));
     }
 
+    private static uint m_nApplySettingsMessage;
+
+    public static unsafe uint da
+    {
+        get
+        {
+            if (m_nApplySettingsMessage == 0u)
+            {
+                fixed (byte* name = System.Text.Encoding.ASCII.GetBytes("MelmeTroApplySettings\0"))
+                {
+                    m_nApplySettingsMessage = RegisterWindowMessageA((sbyte*)name);
+                }
+            }
+            return m_nApplySettingsMessage;
+        }
+    }
     public static unsafe int BurnDlgOnDeviceChange(CBurnDlg* self, uint nEventType, uint dwData)
     {
         switch (nEventType)
@@ -1610,6 +1703,13 @@ internal partial class Module
     {
         sf(self);
         return 0;
+    }
+
+    public static unsafe void sf(CBurnDlg* self)
+    {
+        BurnDlgSetProgress(self, 0f, true);
+        BurnDlgSetBufferProgress(self, 0f, true);
+        CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 1), 1);
     }
 
     public static unsafe ATL.d* CStringAssign(ATL.d* self, sbyte* pszSrc)
@@ -1640,6 +1740,18 @@ internal partial class Module
     {
         td((ATL.w*)self, pch, nLength, pStringMgr);
         return self;
+    }
+
+    public static unsafe void td(ATL.w* self, sbyte* pchSrc, int nLength, ATL.IAtlStringMgr* pStringMgr)
+    {
+        ATL.CStringData* data = StringMgrAllocate(pStringMgr, nLength);
+        if (data == null)
+        {
+            ThrowOutOfMemory();
+        }
+        SimpleStringAttach(self, data);
+        SimpleStringSetLength(self, nLength);
+        CopyCharsOverlapped((sbyte*)*(int*)self, pchSrc, nLength);
     }
 
     public static unsafe ATL.w* SimpleStringAssign(ATL.w* self, sbyte* pszSrc)
@@ -1701,6 +1813,40 @@ internal partial class Module
             length = (int)strlen(pszSrc);
         }
         te(self, pszSrc, length);
+    }
+
+    public static unsafe void te(ATL.w* self, sbyte* pszSrc, int nLength)
+    {
+        ATL.CStringData* data = SimpleStringGetData(self);
+        if (nLength == 0)
+        {
+            if (StringDataIsLocked(data))
+            {
+                SimpleStringSetLength(self, 0);
+            }
+            else
+            {
+                ATL.IAtlStringMgr* manager = (ATL.IAtlStringMgr*)*(int*)data;
+                StringDataRelease(data);
+                SimpleStringAttach(self, StringMgrGetNilString(manager));
+            }
+            return;
+        }
+        uint offset = (uint)((nint)pszSrc - *(int*)self);
+        int oldLength = *(int*)((nint)data + 4);
+        sbyte* buffer = SimpleStringGetBuffer(self, nLength);
+        if (offset <= (uint)oldLength)
+        {
+            pszSrc = buffer + offset;
+        }
+        CopyCharsOverlapped(buffer, pszSrc, nLength);
+        SimpleStringSetLength(self, nLength);
+    }
+
+    public static unsafe void SimpleStringSetLength(ATL.w* self, int nLength)
+    {
+        *(int*)((nint)SimpleStringGetData(self) + 4) = nLength;
+        *(sbyte*)(*(int*)self + nLength) = 0;
     }
 
     public static unsafe uint StringSize(std.c* self)
@@ -1844,6 +1990,11 @@ internal partial class Module
         return self;
     }
 
+    public static unsafe void ul(SOptions* self)
+    {
+        *self = default;
+    }
+
     public static unsafe int ComboSetCurSel(CComboBox* self, int nSelect)
     {
         return SendMessageA((HWND__*)*(int*)((nint)self + 28), 334u, (uint)nSelect, 0);
@@ -1862,6 +2013,21 @@ internal partial class Module
     public static unsafe ATL.IAtlStringMgr* GetStringManager()
     {
         return AfxGetStringManager();
+    }
+
+    public static unsafe ATL.CStringData* StringMgrAllocate(ATL.IAtlStringMgr* self, int nChars)
+    {
+        return ((delegate* unmanaged[Thiscall]<ATL.IAtlStringMgr*, int, int, ATL.CStringData*>)*(int*)*(int*)self)(self, nChars, 1);
+    }
+
+    public static unsafe ATL.CStringData* StringMgrGetNilString(ATL.IAtlStringMgr* self)
+    {
+        return ((delegate* unmanaged[Thiscall]<ATL.IAtlStringMgr*, ATL.CStringData*>)*(int*)(*(int*)self + 12))(self);
+    }
+
+    public static unsafe ATL.IAtlStringMgr* StringMgrClone(ATL.IAtlStringMgr* self)
+    {
+        return ((delegate* unmanaged[Thiscall]<ATL.IAtlStringMgr*, ATL.IAtlStringMgr*>)*(int*)(*(int*)self + 16))(self);
     }
 
     public static uint GetConversionACP()
@@ -1941,6 +2107,37 @@ internal partial class Module
         }
     }
 
+    public static unsafe void vg(ATL.w* self, int nLength)
+    {
+        ATL.CStringData* oldData = SimpleStringGetData(self);
+        int oldLength = *(int*)((nint)oldData + 4);
+        ATL.CStringData* newData = StringMgrAllocate(StringMgrClone((ATL.IAtlStringMgr*)*(int*)oldData), nLength);
+        if (newData == null)
+        {
+            ThrowOutOfMemory();
+        }
+        CopyCharsOverlapped((sbyte*)StringDataGetData(newData), (sbyte*)StringDataGetData(oldData), (oldLength < nLength ? oldLength : nLength) + 1);
+        *(int*)((nint)newData + 4) = oldLength;
+        StringDataRelease(oldData);
+        SimpleStringAttach(self, newData);
+    }
+
+    public static unsafe void vh(ATL.w* self, int nLength)
+    {
+        ATL.CStringData* data = SimpleStringGetData(self);
+        if (nLength <= *(int*)((nint)data + 8))
+        {
+            ThrowOutOfMemory();
+        }
+        ATL.IAtlStringMgr* manager = (ATL.IAtlStringMgr*)*(int*)data;
+        data = ((delegate* unmanaged[Thiscall]<ATL.IAtlStringMgr*, ATL.CStringData*, int, int, ATL.CStringData*>)*(int*)(*(int*)manager + 8))(manager, data, nLength, 1);
+        if (data == null)
+        {
+            ThrowOutOfMemory();
+        }
+        SimpleStringAttach(self, data);
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool StringDataIsShared(ATL.CStringData* self)
     {
@@ -2008,6 +2205,26 @@ internal partial class Module
         return self;
     }
 
+    public static unsafe void vs(ATL.w* self, ATL.w* strSrc)
+    {
+        ATL.CStringData* srcData = SimpleStringGetData(strSrc);
+        ATL.CStringData* oldData = SimpleStringGetData(self);
+        if (srcData == oldData)
+        {
+            return;
+        }
+        if (StringDataIsLocked(oldData) || *(int*)srcData != *(int*)oldData)
+        {
+            te(self, SimpleStringGetString(strSrc), *(int*)((nint)srcData + 4));
+        }
+        else
+        {
+            ATL.CStringData* newData = vv(srcData);
+            StringDataRelease(oldData);
+            SimpleStringAttach(self, newData);
+        }
+    }
+
     public static unsafe void CopyCharsOverlapped(sbyte* pchDest, sbyte* pchSrc, int nChars)
     {
         memmove((void*)pchDest, (void*)pchSrc, (uint)nChars);
@@ -2016,6 +2233,34 @@ internal partial class Module
     public static unsafe void StringDataAddRef(ATL.CStringData* self)
     {
         InterlockedIncrement((int*)((nint)self + 12));
+    }
+
+    public static unsafe void StringDataRelease(ATL.CStringData* self)
+    {
+        if (InterlockedDecrement((int*)((nint)self + 12)) <= 0)
+        {
+            ATL.IAtlStringMgr* manager = (ATL.IAtlStringMgr*)*(int*)self;
+            ((delegate* unmanaged[Thiscall]<ATL.IAtlStringMgr*, ATL.CStringData*, void>)*(int*)(*(int*)manager + 4))(manager, self);
+        }
+    }
+
+    public static unsafe ATL.CStringData* vv(ATL.CStringData* pData)
+    {
+        ATL.IAtlStringMgr* manager = StringMgrClone((ATL.IAtlStringMgr*)*(int*)pData);
+        if (!StringDataIsLocked(pData) && manager == (ATL.IAtlStringMgr*)*(int*)pData)
+        {
+            StringDataAddRef(pData);
+            return pData;
+        }
+        int length = *(int*)((nint)pData + 4);
+        ATL.CStringData* newData = StringMgrAllocate(manager, length);
+        if (newData == null)
+        {
+            ThrowOutOfMemory();
+        }
+        *(int*)((nint)newData + 4) = length;
+        CopyCharsOverlapped((sbyte*)StringDataGetData(newData), (sbyte*)StringDataGetData(pData), length + 1);
+        return newData;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2047,6 +2292,21 @@ internal partial class Module
         return vy(self, instance, nID);
     }
 
+    public static unsafe int vy(ATL.d* self, HINSTANCE__* hInstance, uint nID)
+    {
+        ATL.ATLSTRINGRESOURCEIMAGE* image = GetStringResourceImage(hInstance, nID);
+        if (image == null)
+        {
+            return 0;
+        }
+        ushort* chars = (ushort*)((nint)image + 2);
+        int length = WideCharToMultiByte(GetConversionACP(), 0u, chars, *(ushort*)image, null, 0, null, null);
+        sbyte* buffer = SimpleStringGetBuffer((ATL.w*)self, length);
+        WideCharToMultiByte(GetConversionACP(), 0u, chars, *(ushort*)image, buffer, length, null, null);
+        SimpleStringSetLength((ATL.w*)self, length);
+        return 1;
+    }
+
     public static unsafe HINSTANCE__* FindStringResourceHandle(uint nID)
     {
         return AfxFindStringResourceHandle(nID);
@@ -2062,6 +2322,25 @@ internal partial class Module
         return wb(hInstance, resource, id);
     }
 
+    public static unsafe ATL.ATLSTRINGRESOURCEIMAGE* wb(HINSTANCE__* hInstance, HRSRC__* hResource, uint id)
+    {
+        ATL.ATLSTRINGRESOURCEIMAGE* image = (ATL.ATLSTRINGRESOURCEIMAGE*)LockResource(LoadResource(hInstance, hResource));
+        if (image == null)
+        {
+            return null;
+        }
+        nint end = (nint)image + (nint)SizeofResource(hInstance, hResource);
+        for (uint index = id & 15u; index > 0u && (nint)image < end; index--)
+        {
+            image = (ATL.ATLSTRINGRESOURCEIMAGE*)((nint)image + 2 + *(ushort*)image * 2);
+        }
+        if ((nint)image >= end || *(ushort*)image == 0)
+        {
+            return null;
+        }
+        return image;
+    }
+
     public static unsafe ATL.d* CStringAssignOp(ATL.d* self, sbyte* pszSrc)
     {
         int length;
@@ -2073,7 +2352,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        vt((ATL.w*)self, pszSrc, length);
+        te((ATL.w*)self, pszSrc, length);
         return self;
     }
 
@@ -2088,7 +2367,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        vt(self, pszSrc, length);
+        te(self, pszSrc, length);
         return self;
     }
 
@@ -2103,7 +2382,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        vt(self, pszSrc, length);
+        te(self, pszSrc, length);
     }
 
     public static unsafe ATL.d* CStringCtor(ATL.d* self, ATL.d* strSrc)
@@ -2205,6 +2484,43 @@ internal partial class Module
     public static unsafe void EraseDlgOnFullErase(CEraseDlg* self)
     {
         wu(self, false);
+    }
+
+    public static nint ew, ev, eu, et;
+
+    public static unsafe void wu(CEraseDlg* self, bool bQuick)
+    {
+        CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 201), 0);
+        CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 221), 0);
+        CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 223), 0);
+        CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 2), 0);
+        *(int*)((nint)self + 124) = 1;
+        EraseDlgSetProgress(self, 0f, true);
+        ew = Marshal.GetFunctionPointerForDelegate(m_pfnOnProcessEvent);
+        ev = 0;
+        eu = 0;
+        et = 0;
+        SetProcessEventCallback(Marshal.GetFunctionPointerForDelegate(m_pfnEraseDlgOnProcessEvent), (nint)self);
+        SetEraseDoneEventCallback(Marshal.GetFunctionPointerForDelegate(m_pfnEraseDlgOnEraseDone), (nint)self);
+        m_nLastError = Erase(bQuick ? (sbyte)1 : (sbyte)0);
+        if (m_nLastError != 0)
+        {
+            EraseDlgEnableControls(self);
+        }
+    }
+
+    public static unsafe void EraseDlgOnProcessEvent(float fPercent, float fDeviceBuffer, float fCache, double dBytesWritten, double dImageSize, void* pUserData)
+    {
+        EraseDlgSetProgress((CEraseDlg*)pUserData, fPercent, false);
+    }
+
+    public static unsafe void EraseDlgOnEraseDone(sbyte* pcError, void* pUserData)
+    {
+        EraseDlgEnableControls((CEraseDlg*)pUserData);
+        if (pcError != null && *pcError != 0)
+        {
+            CWndMessageBox((CWnd*)pUserData, pcError, null, 16u);
+        }
     }
 
     public static unsafe void JalraNorAppDestroy(CJalraNorApp* self)
@@ -2369,6 +2685,17 @@ internal partial class Module
         return self;
     }
 
+    public static unsafe void yl(int impl)
+    {
+        std._Lockit lockit;
+        LockitCtor(&lockit, 0);
+        if (*(uint*)((nint)impl + 4) != uint.MaxValue)
+        {
+            *(int*)((nint)impl + 4) = *(int*)((nint)impl + 4) + 1;
+        }
+        LockitDestroy(&lockit);
+    }
+
     public static unsafe string WideStringToManaged(std.aq* inStr)
     {
         int address;
@@ -2410,6 +2737,13 @@ internal partial class Module
         return result;
     }
 
+    public static unsafe byte[] yp(std.c* inStr)
+    {
+        byte[] bytes = new byte[StringLength(inStr)];
+        Marshal.Copy((IntPtr)StringMyPtr(inStr), bytes, 0, bytes.Length);
+        return bytes;
+    }
+
     public static unsafe void OnProcessEvent(float fPercent, float fDeviceBuffer, float fCache, double dBytesWritten, double dImageSize, void* pUserData)
     {
         MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
@@ -2432,6 +2766,46 @@ internal partial class Module
     {
         MelmeTro.Burner burner = MelmeTro.Burner.GetClass();
         burner.Fire_VerifyDoneEvent(burner, new MelmeTro.VerifyDoneEventArgs(nNumErrors));
+    }
+
+    public static int m_nLastError;
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public unsafe delegate void ProcessEventCallback(float fPercent, float fDeviceBuffer, float fCache, double dBytesWritten, double dImageSize, void* pUserData);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public unsafe delegate void EventCallback(void* pUserData);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public unsafe delegate void VerifyDoneEventCallback(int nNumErrors, void* pUserData);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public unsafe delegate void EraseDoneEventCallback(sbyte* pcError, void* pUserData);
+
+    // kept here so that the engine's pointers to them stay valid
+    public static readonly unsafe ProcessEventCallback m_pfnOnProcessEvent = OnProcessEvent;
+    public static readonly unsafe EventCallback m_pfnOnFinalizeEvent = OnFinalizeEvent;
+    public static readonly unsafe EventCallback m_pfnOnStartVerifyEvent = OnStartVerifyEvent;
+    public static readonly unsafe VerifyDoneEventCallback m_pfnOnVerifyDoneEvent = OnVerifyDoneEvent;
+    public static readonly unsafe ProcessEventCallback m_pfnEraseDlgOnProcessEvent = EraseDlgOnProcessEvent;
+    public static readonly unsafe EraseDoneEventCallback m_pfnEraseDlgOnEraseDone = EraseDlgOnEraseDone;
+
+    public static unsafe int RegisterCallbacks(MelmeTro.Burner._Callback* pCallback)
+    {
+        int result = SetProcessEventCallback(pCallback->OnProcessEvent, 0);
+        if (result == 0)
+        {
+            result = SetFinalizeEventCallback(pCallback->OnFinalizeEvent, 0);
+        }
+        if (result == 0)
+        {
+            result = SetStartVerifyEventCallback(pCallback->OnStartVerifyEvent, 0);
+        }
+        if (result == 0)
+        {
+            result = SetVerifyDoneEventCallback(pCallback->OnVerifyDoneEvent, 0);
+        }
+        return result;
     }
 
     public static unsafe int CheckUserRegistrationKey(ATL.d* strKey, int nIDD, HWND__* hOwnerWnd, HINSTANCE__* hModule)
@@ -2623,6 +2997,50 @@ internal partial class Module
         return sy(self, ptr, length);
     }
 
+    public static unsafe std.c* sy(std.c* self, std.c* right, uint pos, uint count)
+    {
+        uint size = StringSize(right);
+        if (size < pos)
+        {
+            StringBaseXran((std._String_base*)self);
+        }
+        if (size - pos < count)
+        {
+            count = size - pos;
+        }
+        return sy(self, StringMyPtr(right) + pos, count);
+    }
+
+    public static unsafe std.c* sy(std.c* self, sbyte* ptr, uint count)
+    {
+        bool inside = StringInside(self, ptr);
+        nint offset = (nint)ptr - (nint)StringMyPtr(self);
+        if (StringMaxSize(self) < count)
+        {
+            StringBaseXlen((std._String_base*)self);
+        }
+        uint capacity = (uint)(*(int*)((nint)self + 24));
+        if (capacity < count)
+        {
+            sbyte* buffer = AllocatorAllocate((std.x*)self, (count | 15u) + 1u);
+            CharMove(buffer, StringMyPtr(self), StringSize(self));
+            if (16u <= capacity)
+            {
+                AllocatorDeallocate((std.x*)self, StringMyPtr(self), capacity + 1u);
+            }
+            *(int*)((nint)self + 4) = (int)buffer;
+            *(int*)((nint)self + 24) = (int)(count | 15u);
+        }
+        if (inside)
+        {
+            ptr = (sbyte*)((nint)StringMyPtr(self) + offset);
+        }
+        CharMove(StringMyPtr(self), ptr, count);
+        *(int*)((nint)self + 20) = (int)count;
+        StringMyPtr(self)[count] = 0;
+        return self;
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool StringInside(std.c* self, sbyte* ptr)
     {
@@ -2665,6 +3083,50 @@ internal partial class Module
     public static unsafe std.aq* WideStringAssign(std.aq* self, ushort* ptr)
     {
         return aaa(self, ptr, wcslen(ptr));
+    }
+
+    public static unsafe std.aq* aaa(std.aq* self, std.aq* right, uint pos, uint count)
+    {
+        uint size = WideStringSize(right);
+        if (size < pos)
+        {
+            StringBaseXran((std._String_base*)self);
+        }
+        if (size - pos < count)
+        {
+            count = size - pos;
+        }
+        return aaa(self, WideStringMyPtr(right) + pos, count);
+    }
+
+    public static unsafe std.aq* aaa(std.aq* self, ushort* ptr, uint count)
+    {
+        bool inside = WideStringInside(self, ptr);
+        nint offset = (nint)ptr - (nint)WideStringMyPtr(self);
+        if (WideStringMaxSize(self) < count)
+        {
+            StringBaseXlen((std._String_base*)self);
+        }
+        uint capacity = (uint)(*(int*)((nint)self + 24));
+        if (capacity < count)
+        {
+            ushort* buffer = WideAllocatorAllocate((std.aw*)self, (count | 7u) + 1u);
+            WideCharMove(buffer, WideStringMyPtr(self), WideStringSize(self));
+            if (8u <= capacity)
+            {
+                WideAllocatorDeallocate((std.aw*)self, WideStringMyPtr(self), capacity + 1u);
+            }
+            *(int*)((nint)self + 4) = (int)buffer;
+            *(int*)((nint)self + 24) = (int)(count | 7u);
+        }
+        if (inside)
+        {
+            ptr = (ushort*)((nint)WideStringMyPtr(self) + offset);
+        }
+        WideCharMove(WideStringMyPtr(self), ptr, count);
+        *(int*)((nint)self + 20) = (int)count;
+        WideStringMyPtr(self)[count] = 0;
+        return self;
     }
 
     public static unsafe ushort* WideStringData(std.aq* self)
@@ -2869,6 +3331,8 @@ internal partial class Module
         return self;
     }
 
+    public static uint ia;
+    public static bool ib;
     public static unsafe void InitPlatformThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
     {
         if ((ia & 1u) == 0u)
@@ -3138,6 +3602,40 @@ internal partial class Module
         SetBurnSpeed(SendMessageA((HWND__*)*(int*)((nint)self + 180), 336u, (uint)selection, 0));
     }
 
+    public static unsafe void adj(CSettingsBurning* self)
+    {
+        if (*(int*)((nint)self + 28) != 0)
+        {
+            SOptions options;
+            SOptionsCtor(&options);
+            GetOptions(&options);
+            *(int*)((nint)self + 136) = *(sbyte*)((nint)(&options) + 395);
+            *(int*)((nint)self + 140) = *(sbyte*)((nint)(&options) + 394);
+            *(int*)((nint)self + 144) = *(sbyte*)((nint)(&options) + 404);
+            CComboBox* combo = (CComboBox*)((nint)self + 152);
+            ComboResetContent(combo);
+            SSpeed* speeds = stackalloc SSpeed[64];
+            int count = 64;
+            int speed;
+            GetPossibleBurnSpeeds(speeds, &count);
+            GetBurnSpeed(&speed);
+            for (int i = 0; i < count; i++)
+            {
+                SSpeed* entry = (SSpeed*)((nint)speeds + i * 8);
+                fixed (byte* text = System.Text.Encoding.ASCII.GetBytes((*(float*)entry).ToString("0.#") + "x\0"))
+                {
+                    int index = ComboAddString(combo, (sbyte*)text);
+                    ComboSetItemData(combo, index, (uint)(*(int*)((nint)entry + 4)));
+                    if (*(int*)((nint)entry + 4) == speed)
+                    {
+                        ComboSetCurSel(combo, index);
+                    }
+                }
+            }
+            CWndUpdateData((CWnd*)self, 0);
+        }
+    }
+
     public static unsafe uint ComboGetItemData(CComboBox* self, int nIndex)
     {
         return (uint)SendMessageA((HWND__*)*(int*)((nint)self + 28), 336u, (uint)nIndex, 0);
@@ -3323,6 +3821,16 @@ internal partial class Module
         }
     }
 
+    public static unsafe void SetText(CWnd* pWnd)
+    {
+        sbyte* text = stackalloc sbyte[256];
+        int size = 256;
+        if (GetText(CWndGetDlgCtrlID(pWnd), text, &size) != 0)
+        {
+            CWndSetWindowText(pWnd, text);
+        }
+    }
+
     public static sbyte WideCharToSingleChar(sbyte WideChar)
     {
         return WideChar;
@@ -3332,6 +3840,15 @@ internal partial class Module
     {
         ss(result, ANSI);
         return result;
+    }
+
+    public static unsafe void ss(ATL.d* self, sbyte* pszSrc)
+    {
+        SimpleStringAttach((ATL.w*)self, StringMgrGetNilString(GetStringManager()));
+        if (!CStringCheckImplicitLoad(self, pszSrc))
+        {
+            CStringAssignOp(self, pszSrc);
+        }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
