@@ -1678,6 +1678,7 @@ internal partial class Module
             return m_nApplySettingsMessage;
         }
     }
+
     public static unsafe int BurnDlgOnDeviceChange(CBurnDlg* self, uint nEventType, uint dwData)
     {
         switch (nEventType)
@@ -3333,6 +3334,7 @@ internal partial class Module
 
     public static uint ia;
     public static bool ib;
+
     public static unsafe void InitPlatformThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
     {
         if ((ia & 1u) == 0u)
@@ -3621,7 +3623,7 @@ internal partial class Module
             GetBurnSpeed(&speed);
             for (int i = 0; i < count; i++)
             {
-                SSpeed* entry = (SSpeed*)((nint)speeds + i * 8);
+                SSpeed* entry = speeds + i;
                 fixed (byte* text = System.Text.Encoding.ASCII.GetBytes((*(float*)entry).ToString("0.#") + "x\0"))
                 {
                     int index = ComboAddString(combo, (sbyte*)text);
