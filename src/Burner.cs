@@ -535,8 +535,10 @@ namespace MelmeTro
             Module.m_nLastError = Module.StopMpegAction();
         }
 
-        protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        unsafe protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            Marshal.FreeHGlobal((nint)m_pCallback);
+            m_pCallback = null;
         }
 
         public void __dtor()
