@@ -419,7 +419,7 @@ internal partial class Module
     public static extern unsafe int CWndGetDlgItemText(
         CWnd* p0, // this
         int p1,
-        ATL.d* p2
+        ATL.CString* p2
     );
 
     [SuppressUnmanagedCodeSecurity]
@@ -508,7 +508,7 @@ internal partial class Module
     [DllImport("MFC42.DLL", EntryPoint="agh", PreserveSig=true)]
     public static extern unsafe void CWndGetWindowText(
         CWnd* p0, // this
-        ATL.d* p1
+        ATL.CString* p1
     );
 
     [SuppressUnmanagedCodeSecurity]
@@ -1064,7 +1064,7 @@ internal partial class Module
         CallingConvention=global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig=true)]
     public static extern unsafe sbyte IsValidSrcFilePath(
-        ATL.d* p0,
+        ATL.CString* p0,
         sbyte p1,
         sbyte p2
     );
@@ -1500,7 +1500,7 @@ internal partial class Module
     public static extern unsafe void DDX_Text(
         CDataExchange* p0,
         int p1,
-        ATL.d* p2
+        ATL.CString* p2
     );
 
     [SuppressUnmanagedCodeSecurity]
@@ -1583,32 +1583,32 @@ internal partial class Module
         return (sbyte*)memmove((void*)first1, (void*)first2, count);
     }
 
-    public static unsafe std.b* StringBaseCopy(std.b* self, std.b* other)
+    public static unsafe std._String_base* StringBaseCopy(std._String_base* self, std._String_base* other)
     {
         return self;
     }
 
-    public static unsafe ATL.d* GetDrive(CPathSplit* self, ATL.d* result)
+    public static unsafe ATL.CString* GetDrive(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.d*)self, result, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
+        sn((ATL.CString*)self, result, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
         return result;
     }
 
-    public static unsafe ATL.d* GetDirectory(CPathSplit* self, ATL.d* result)
+    public static unsafe ATL.CString* GetDirectory(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.d*)self, result, *(int*)((nint)self + 12), *(int*)((nint)self + 16));
+        sn((ATL.CString*)self, result, *(int*)((nint)self + 12), *(int*)((nint)self + 16));
         return result;
     }
 
-    public static unsafe ATL.d* GetFileName(CPathSplit* self, ATL.d* result)
+    public static unsafe ATL.CString* GetFileName(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.d*)self, result, *(int*)((nint)self + 20), *(int*)((nint)self + 24));
+        sn((ATL.CString*)self, result, *(int*)((nint)self + 20), *(int*)((nint)self + 24));
         return result;
     }
 
-    public static unsafe ATL.d* sn(ATL.d* self, ATL.d* result, int iFirst, int nCount)
+    public static unsafe ATL.CString* sn(ATL.CString* self, ATL.CString* result, int iFirst, int nCount)
     {
-        ATL.CStringData* data = SimpleStringGetData((ATL.w*)self);
+        ATL.CStringData* data = SimpleStringGetData((ATL.CSimpleString*)self);
         int length = *(int*)((nint)data + 4);
         if (iFirst < 0)
         {
@@ -1713,7 +1713,7 @@ internal partial class Module
         CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 1), 1);
     }
 
-    public static unsafe ATL.d* CStringAssign(ATL.d* self, sbyte* pszSrc)
+    public static unsafe ATL.CString* CStringAssign(ATL.CString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -1724,11 +1724,11 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te((ATL.w*)self, pszSrc, length);
+        te((ATL.CSimpleString*)self, pszSrc, length);
         return self;
     }
 
-    public static unsafe std.c* StringCtor(std.c* self, std.c* right)
+    public static unsafe std.String* StringCtor(std.String* self, std.String* right)
     {
         *(int*)((nint)self + 24) = 15;
         *(int*)((nint)self + 20) = 0;
@@ -1737,13 +1737,13 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe ATL.d* CStringCtor(ATL.d* self, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
+    public static unsafe ATL.CString* CStringCtor(ATL.CString* self, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
     {
-        td((ATL.w*)self, pch, nLength, pStringMgr);
+        td((ATL.CSimpleString*)self, pch, nLength, pStringMgr);
         return self;
     }
 
-    public static unsafe void td(ATL.w* self, sbyte* pchSrc, int nLength, ATL.IAtlStringMgr* pStringMgr)
+    public static unsafe void td(ATL.CSimpleString* self, sbyte* pchSrc, int nLength, ATL.IAtlStringMgr* pStringMgr)
     {
         ATL.CStringData* data = StringMgrAllocate(pStringMgr, nLength);
         if (data == null)
@@ -1755,7 +1755,7 @@ internal partial class Module
         CopyCharsOverlapped((sbyte*)*(int*)self, pchSrc, nLength);
     }
 
-    public static unsafe ATL.w* SimpleStringAssign(ATL.w* self, sbyte* pszSrc)
+    public static unsafe ATL.CSimpleString* SimpleStringAssign(ATL.CSimpleString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -1778,7 +1778,7 @@ internal partial class Module
         return (sbyte*)_mbsstr((byte*)pszBlock, (byte*)pszMatch);
     }
 
-    public static unsafe sbyte* StringCStr(std.c* self)
+    public static unsafe sbyte* StringCStr(std.String* self)
     {
         nint data;
         if (16u <= (uint)(*(int*)((nint)self + 24)))
@@ -1792,17 +1792,17 @@ internal partial class Module
         return (sbyte*)data;
     }
 
-    public static unsafe std.y* StringValCtor(std.y* self, std.x* allocator)
+    public static unsafe std.StringVal* StringValCtor(std.StringVal* self, std.Allocator* allocator)
     {
         return self;
     }
 
-    public static unsafe std.x* AllocatorCtor(std.x* self, std.x* other)
+    public static unsafe std.Allocator* AllocatorCtor(std.Allocator* self, std.Allocator* other)
     {
         return self;
     }
 
-    public static unsafe void SimpleStringSetString(ATL.w* self, sbyte* pszSrc)
+    public static unsafe void SimpleStringSetString(ATL.CSimpleString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -1816,7 +1816,7 @@ internal partial class Module
         te(self, pszSrc, length);
     }
 
-    public static unsafe void te(ATL.w* self, sbyte* pszSrc, int nLength)
+    public static unsafe void te(ATL.CSimpleString* self, sbyte* pszSrc, int nLength)
     {
         ATL.CStringData* data = SimpleStringGetData(self);
         if (nLength == 0)
@@ -1844,18 +1844,18 @@ internal partial class Module
         SimpleStringSetLength(self, nLength);
     }
 
-    public static unsafe void SimpleStringSetLength(ATL.w* self, int nLength)
+    public static unsafe void SimpleStringSetLength(ATL.CSimpleString* self, int nLength)
     {
         *(int*)((nint)SimpleStringGetData(self) + 4) = nLength;
         *(sbyte*)(*(int*)self + nLength) = 0;
     }
 
-    public static unsafe uint StringSize(std.c* self)
+    public static unsafe uint StringSize(std.String* self)
     {
         return (uint)(*(int*)((nint)self + 20));
     }
 
-    public static unsafe sbyte* StringMyPtr(std.c* self)
+    public static unsafe sbyte* StringMyPtr(std.String* self)
     {
         nint data;
         if (16u <= (uint)(*(int*)((nint)self + 24)))
@@ -1869,22 +1869,22 @@ internal partial class Module
         return (sbyte*)data;
     }
 
-    public static unsafe void AllocatorDeallocate(std.x* self, sbyte* ptr, uint count)
+    public static unsafe void AllocatorDeallocate(std.Allocator* self, sbyte* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    public static unsafe uint StringMaxSize(std.c* self)
+    public static unsafe uint StringMaxSize(std.String* self)
     {
         return 4294967294u;
     }
 
-    public static unsafe sbyte* AllocatorAllocate(std.x* self, uint count)
+    public static unsafe sbyte* AllocatorAllocate(std.Allocator* self, uint count)
     {
         return (sbyte*)@new(count);
     }
 
-    public static unsafe uint AllocatorMaxSize(std.x* self)
+    public static unsafe uint AllocatorMaxSize(std.Allocator* self)
     {
         return uint.MaxValue;
     }
@@ -1908,7 +1908,7 @@ internal partial class Module
     {
     }
 
-    public static unsafe void SimpleStringAttach(ATL.w* self, ATL.CStringData* pData)
+    public static unsafe void SimpleStringAttach(ATL.CSimpleString* self, ATL.CStringData* pData)
     {
         *(int*)self = (int)((nint)pData + 16);
     }
@@ -1923,7 +1923,7 @@ internal partial class Module
         AtlThrow(-2147024882);
     }
 
-    public static unsafe ATL.CStringData* SimpleStringGetData(ATL.w* self)
+    public static unsafe ATL.CStringData* SimpleStringGetData(ATL.CSimpleString* self)
     {
         return (ATL.CStringData*)(*(int*)self - 16);
     }
@@ -1956,7 +1956,7 @@ internal partial class Module
         return (int)strlen(psz);
     }
 
-    public static unsafe sbyte* SimpleStringGetString(ATL.w* self)
+    public static unsafe sbyte* SimpleStringGetString(ATL.CSimpleString* self)
     {
         return (sbyte*)*(int*)self;
     }
@@ -2051,7 +2051,7 @@ internal partial class Module
         return @new(nSize);
     }
 
-    public static unsafe sbyte* SimpleStringGetBuffer(ATL.w* self, int nMinBufferLength)
+    public static unsafe sbyte* SimpleStringGetBuffer(ATL.CSimpleString* self, int nMinBufferLength)
     {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)self - 16);
         if ((1 - *(int*)((nint)data + 12) | *(int*)((nint)data + 8) - nMinBufferLength) < 0)
@@ -2061,7 +2061,7 @@ internal partial class Module
         return (sbyte*)*(int*)self;
     }
 
-    public static unsafe sbyte* SimpleStringPrepareWrite(ATL.w* self, int nLength)
+    public static unsafe sbyte* SimpleStringPrepareWrite(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)self - 16);
         if ((1 - *(int*)((nint)data + 12) | *(int*)((nint)data + 8) - nLength) < 0)
@@ -2071,7 +2071,7 @@ internal partial class Module
         return (sbyte*)*(int*)self;
     }
 
-    public static unsafe void SimpleStringPrepareWrite2(ATL.w* self, int nLength)
+    public static unsafe void SimpleStringPrepareWrite2(ATL.CSimpleString* self, int nLength)
     {
         int newLength;
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)self - 16);
@@ -2108,7 +2108,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe void vg(ATL.w* self, int nLength)
+    public static unsafe void vg(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* oldData = SimpleStringGetData(self);
         int oldLength = *(int*)((nint)oldData + 4);
@@ -2123,7 +2123,7 @@ internal partial class Module
         SimpleStringAttach(self, newData);
     }
 
-    public static unsafe void vh(ATL.w* self, int nLength)
+    public static unsafe void vh(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* data = SimpleStringGetData(self);
         if (nLength <= *(int*)((nint)data + 8))
@@ -2190,7 +2190,7 @@ internal partial class Module
         return (HINSTANCE__*)*(int*)((nint)AfxGetModuleState() + 12);
     }
 
-    public static unsafe sbyte* SimpleStringToPointer(ATL.w* self)
+    public static unsafe sbyte* SimpleStringToPointer(ATL.CSimpleString* self)
     {
         return (sbyte*)*(int*)self;
     }
@@ -2200,13 +2200,13 @@ internal partial class Module
         return PostMessageA((HWND__*)*(int*)((nint)self + 28), message, wParam, lParam);
     }
 
-    public static unsafe ATL.d* CStringAssignOp(ATL.d* self, ATL.d* strSrc)
+    public static unsafe ATL.CString* CStringAssignOp(ATL.CString* self, ATL.CString* strSrc)
     {
-        vs((ATL.w*)self, (ATL.w*)strSrc);
+        vs((ATL.CSimpleString*)self, (ATL.CSimpleString*)strSrc);
         return self;
     }
 
-    public static unsafe void vs(ATL.w* self, ATL.w* strSrc)
+    public static unsafe void vs(ATL.CSimpleString* self, ATL.CSimpleString* strSrc)
     {
         ATL.CStringData* srcData = SimpleStringGetData(strSrc);
         ATL.CStringData* oldData = SimpleStringGetData(self);
@@ -2265,7 +2265,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool CStringCheckImplicitLoad(ATL.d* self, void* pv)
+    public static unsafe bool CStringCheckImplicitLoad(ATL.CString* self, void* pv)
     {
         HINSTANCE__* instance;
         uint id;
@@ -2283,7 +2283,7 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe int CStringLoadString(ATL.d* self, uint nID)
+    public static unsafe int CStringLoadString(ATL.CString* self, uint nID)
     {
         HINSTANCE__* instance = AfxFindStringResourceHandle(nID);
         if (instance == null)
@@ -2293,7 +2293,7 @@ internal partial class Module
         return vy(self, instance, nID);
     }
 
-    public static unsafe int vy(ATL.d* self, HINSTANCE__* hInstance, uint nID)
+    public static unsafe int vy(ATL.CString* self, HINSTANCE__* hInstance, uint nID)
     {
         ATL.ATLSTRINGRESOURCEIMAGE* image = GetStringResourceImage(hInstance, nID);
         if (image == null)
@@ -2302,9 +2302,9 @@ internal partial class Module
         }
         ushort* chars = (ushort*)((nint)image + 2);
         int length = WideCharToMultiByte(GetConversionACP(), 0u, chars, *(ushort*)image, null, 0, null, null);
-        sbyte* buffer = SimpleStringGetBuffer((ATL.w*)self, length);
+        sbyte* buffer = SimpleStringGetBuffer((ATL.CSimpleString*)self, length);
         WideCharToMultiByte(GetConversionACP(), 0u, chars, *(ushort*)image, buffer, length, null, null);
-        SimpleStringSetLength((ATL.w*)self, length);
+        SimpleStringSetLength((ATL.CSimpleString*)self, length);
         return 1;
     }
 
@@ -2342,7 +2342,7 @@ internal partial class Module
         return image;
     }
 
-    public static unsafe ATL.d* CStringAssignOp(ATL.d* self, sbyte* pszSrc)
+    public static unsafe ATL.CString* CStringAssignOp(ATL.CString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -2353,11 +2353,11 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te((ATL.w*)self, pszSrc, length);
+        te((ATL.CSimpleString*)self, pszSrc, length);
         return self;
     }
 
-    public static unsafe ATL.w* SimpleStringAssignOp(ATL.w* self, sbyte* pszSrc)
+    public static unsafe ATL.CSimpleString* SimpleStringAssignOp(ATL.CSimpleString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -2372,7 +2372,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void SimpleStringAssignText(ATL.w* self, sbyte* pszSrc)
+    public static unsafe void SimpleStringAssignText(ATL.CSimpleString* self, sbyte* pszSrc)
     {
         int length;
         if (pszSrc == null)
@@ -2386,21 +2386,21 @@ internal partial class Module
         te(self, pszSrc, length);
     }
 
-    public static unsafe ATL.d* CStringCtor(ATL.d* self, ATL.d* strSrc)
+    public static unsafe ATL.CString* CStringCtor(ATL.CString* self, ATL.CString* strSrc)
     {
         ATL.CStringData* data = vv((ATL.CStringData*)(*(int*)strSrc - 16));
         *(int*)self = (int)((nint)data + 16);
         return self;
     }
 
-    public static unsafe ATL.w* SimpleStringCopyCtor(ATL.w* self, ATL.w* strSrc)
+    public static unsafe ATL.CSimpleString* SimpleStringCopyCtor(ATL.CSimpleString* self, ATL.CSimpleString* strSrc)
     {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)strSrc - 16);
         *(int*)self = (int)((nint)vv(data) + 16);
         return self;
     }
 
-    public static unsafe int CStringReverseFind(ATL.d* self, sbyte ch)
+    public static unsafe int CStringReverseFind(ATL.CString* self, sbyte ch)
     {
         sbyte* found = (sbyte*)_mbsrchr((byte*)*(int*)self, (byte)ch);
         nint index;
@@ -2416,12 +2416,12 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool CStringEquals(ATL.d* str1, sbyte* psz2)
+    public static unsafe bool CStringEquals(ATL.CString* str1, sbyte* psz2)
     {
         return _mbscmp((byte*)*(int*)str1, (byte*)psz2) == 0;
     }
 
-    public static unsafe int CStringCompare(ATL.d* self, sbyte* psz)
+    public static unsafe int CStringCompare(ATL.CString* self, sbyte* psz)
     {
         return _mbscmp((byte*)*(int*)self, (byte*)psz);
     }
@@ -2697,7 +2697,7 @@ internal partial class Module
         LockitDestroy(&lockit);
     }
 
-    public static unsafe string WideStringToManaged(std.aq* inStr)
+    public static unsafe string WideStringToManaged(std.WideString* inStr)
     {
         int address;
         string result = "";
@@ -2720,7 +2720,7 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe string StringToManaged(std.c* inStr)
+    public static unsafe string StringToManaged(std.String* inStr)
     {
         string result = "";
         try
@@ -2738,7 +2738,7 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe byte[] yp(std.c* inStr)
+    public static unsafe byte[] yp(std.String* inStr)
     {
         byte[] bytes = new byte[StringLength(inStr)];
         Marshal.Copy((IntPtr)StringMyPtr(inStr), bytes, 0, bytes.Length);
@@ -2809,12 +2809,12 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe int CheckUserRegistrationKey(ATL.d* strKey, int nIDD, HWND__* hOwnerWnd, HINSTANCE__* hModule)
+    public static unsafe int CheckUserRegistrationKey(ATL.CString* strKey, int nIDD, HWND__* hOwnerWnd, HINSTANCE__* hModule)
     {
         return 1;
     }
 
-    public static unsafe ATL.av* WordArrayCtor(ATL.av* self)
+    public static unsafe ATL.CSimpleWordArray* WordArrayCtor(ATL.CSimpleWordArray* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -2822,7 +2822,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void WordArrayDestroy(ATL.av* self)
+    public static unsafe void WordArrayDestroy(ATL.CSimpleWordArray* self)
     {
         uint data = (uint)(*(int*)self);
         if (data != 0u)
@@ -2834,12 +2834,12 @@ internal partial class Module
         *(int*)((nint)self + 8) = 0;
     }
 
-    public static unsafe int WordArrayGetSize(ATL.av* self)
+    public static unsafe int WordArrayGetSize(ATL.CSimpleWordArray* self)
     {
         return *(int*)((nint)self + 4);
     }
 
-    public static unsafe void WordArrayRemoveAll(ATL.av* self)
+    public static unsafe void WordArrayRemoveAll(ATL.CSimpleWordArray* self)
     {
         uint data = (uint)(*(int*)self);
         if (data != 0u)
@@ -2851,7 +2851,7 @@ internal partial class Module
         *(int*)((nint)self + 8) = 0;
     }
 
-    public static unsafe ushort* WordArrayGetAt(ATL.av* self, int nIndex)
+    public static unsafe ushort* WordArrayGetAt(ATL.CSimpleWordArray* self, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)self + 4))
         {
@@ -2861,7 +2861,7 @@ internal partial class Module
         return null;
     }
 
-    public static unsafe std.c* StringCtor(std.c* self)
+    public static unsafe std.String* StringCtor(std.String* self)
     {
         *(int*)((nint)self + 24) = 15;
         *(int*)((nint)self + 20) = 0;
@@ -2869,7 +2869,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe std.c* StringCtor(std.c* self, sbyte* ptr)
+    public static unsafe std.String* StringCtor(std.String* self, sbyte* ptr)
     {
         *(int*)((nint)self + 24) = 15;
         *(int*)((nint)self + 20) = 0;
@@ -2879,7 +2879,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void StringDestroy(std.c* self)
+    public static unsafe void StringDestroy(std.String* self)
     {
         if (16u <= (uint)(*(int*)((nint)self + 24)))
         {
@@ -2890,18 +2890,18 @@ internal partial class Module
         *(sbyte*)((nint)self + 4) = 0;
     }
 
-    public static unsafe std.c* StringAssignOp(std.c* self, std.c* right)
+    public static unsafe std.String* StringAssignOp(std.String* self, std.String* right)
     {
         return sy(self, right, 0u, uint.MaxValue);
     }
 
-    public static unsafe std.c* StringAssignOp(std.c* self, sbyte* ptr)
+    public static unsafe std.String* StringAssignOp(std.String* self, sbyte* ptr)
     {
         uint length = strlen(ptr);
         return sy(self, ptr, length);
     }
 
-    public static unsafe sbyte* StringData(std.c* self)
+    public static unsafe sbyte* StringData(std.String* self)
     {
         nint data;
         if (16u <= (uint)(*(int*)((nint)self + 24)))
@@ -2915,18 +2915,18 @@ internal partial class Module
         return (sbyte*)data;
     }
 
-    public static unsafe uint StringLength(std.c* self)
+    public static unsafe uint StringLength(std.String* self)
     {
         return (uint)(*(int*)((nint)self + 20));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool StringIsEmpty(std.c* self)
+    public static unsafe bool StringIsEmpty(std.String* self)
     {
         return *(int*)((nint)self + 20) == 0;
     }
 
-    public static unsafe std.aq* WideStringCtor(std.aq* self)
+    public static unsafe std.WideString* WideStringCtor(std.WideString* self)
     {
         *(int*)((nint)self + 24) = 7;
         *(int*)((nint)self + 20) = 0;
@@ -2934,7 +2934,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe std.aq* WideStringCtor(std.aq* self, std.aq* right)
+    public static unsafe std.WideString* WideStringCtor(std.WideString* self, std.WideString* right)
     {
         *(int*)((nint)self + 24) = 7;
         *(int*)((nint)self + 20) = 0;
@@ -2943,7 +2943,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe std.aq* WideStringCtor(std.aq* self, ushort* ptr)
+    public static unsafe std.WideString* WideStringCtor(std.WideString* self, ushort* ptr)
     {
         *(int*)((nint)self + 24) = 7;
         *(int*)((nint)self + 20) = 0;
@@ -2952,7 +2952,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe void WideStringDestroy(std.aq* self)
+    public static unsafe void WideStringDestroy(std.WideString* self)
     {
         if (8u <= (uint)(*(int*)((nint)self + 24)))
         {
@@ -2963,12 +2963,12 @@ internal partial class Module
         *(short*)((nint)self + 4) = 0;
     }
 
-    public static unsafe std.aq* WideStringAssignOp(std.aq* self, ushort* ptr)
+    public static unsafe std.WideString* WideStringAssignOp(std.WideString* self, ushort* ptr)
     {
         return aaa(self, ptr, wcslen(ptr));
     }
 
-    public static unsafe ushort* WideStringCStr(std.aq* self)
+    public static unsafe ushort* WideStringCStr(std.WideString* self)
     {
         nint data;
         if (8u <= (uint)(*(int*)((nint)self + 24)))
@@ -2982,23 +2982,23 @@ internal partial class Module
         return (ushort*)data;
     }
 
-    public static unsafe uint WideStringSize(std.aq* self)
+    public static unsafe uint WideStringSize(std.WideString* self)
     {
         return (uint)(*(int*)((nint)self + 20));
     }
 
-    public static unsafe std.c* StringAssign(std.c* self, std.c* right)
+    public static unsafe std.String* StringAssign(std.String* self, std.String* right)
     {
         return sy(self, right, 0u, uint.MaxValue);
     }
 
-    public static unsafe std.c* StringAssign(std.c* self, sbyte* ptr)
+    public static unsafe std.String* StringAssign(std.String* self, sbyte* ptr)
     {
         uint length = strlen(ptr);
         return sy(self, ptr, length);
     }
 
-    public static unsafe std.c* sy(std.c* self, std.c* right, uint pos, uint count)
+    public static unsafe std.String* sy(std.String* self, std.String* right, uint pos, uint count)
     {
         uint size = StringSize(right);
         if (size < pos)
@@ -3012,7 +3012,7 @@ internal partial class Module
         return sy(self, StringMyPtr(right) + pos, count);
     }
 
-    public static unsafe std.c* sy(std.c* self, sbyte* ptr, uint count)
+    public static unsafe std.String* sy(std.String* self, sbyte* ptr, uint count)
     {
         bool inside = StringInside(self, ptr);
         nint offset = (nint)ptr - (nint)StringMyPtr(self);
@@ -3023,11 +3023,11 @@ internal partial class Module
         uint capacity = (uint)(*(int*)((nint)self + 24));
         if (capacity < count)
         {
-            sbyte* buffer = AllocatorAllocate((std.x*)self, (count | 15u) + 1u);
+            sbyte* buffer = AllocatorAllocate((std.Allocator*)self, (count | 15u) + 1u);
             CharMove(buffer, StringMyPtr(self), StringSize(self));
             if (16u <= capacity)
             {
-                AllocatorDeallocate((std.x*)self, StringMyPtr(self), capacity + 1u);
+                AllocatorDeallocate((std.Allocator*)self, StringMyPtr(self), capacity + 1u);
             }
             *(int*)((nint)self + 4) = (int)buffer;
             *(int*)((nint)self + 24) = (int)(count | 15u);
@@ -3043,19 +3043,19 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool StringInside(std.c* self, sbyte* ptr)
+    public static unsafe bool StringInside(std.String* self, sbyte* ptr)
     {
-        std.c* buffer;
+        std.String* buffer;
         int last, first;
         uint capacity = (uint)(*(int*)((nint)self + 24));
         if (16u <= capacity)
         {
-            buffer = (std.c*)((nint)self + 4);
+            buffer = (std.String*)((nint)self + 4);
             first = *(int*)buffer;
         }
         else
         {
-            buffer = (std.c*)((nint)self + 4);
+            buffer = (std.String*)((nint)self + 4);
             first = (int)buffer;
         }
         if (!((nuint)(nint)ptr < (uint)first))
@@ -3076,17 +3076,17 @@ internal partial class Module
         return false;
     }
 
-    public static unsafe std.x* AllocatorCtor(std.x* self)
+    public static unsafe std.Allocator* AllocatorCtor(std.Allocator* self)
     {
         return self;
     }
 
-    public static unsafe std.aq* WideStringAssign(std.aq* self, ushort* ptr)
+    public static unsafe std.WideString* WideStringAssign(std.WideString* self, ushort* ptr)
     {
         return aaa(self, ptr, wcslen(ptr));
     }
 
-    public static unsafe std.aq* aaa(std.aq* self, std.aq* right, uint pos, uint count)
+    public static unsafe std.WideString* aaa(std.WideString* self, std.WideString* right, uint pos, uint count)
     {
         uint size = WideStringSize(right);
         if (size < pos)
@@ -3100,7 +3100,7 @@ internal partial class Module
         return aaa(self, WideStringMyPtr(right) + pos, count);
     }
 
-    public static unsafe std.aq* aaa(std.aq* self, ushort* ptr, uint count)
+    public static unsafe std.WideString* aaa(std.WideString* self, ushort* ptr, uint count)
     {
         bool inside = WideStringInside(self, ptr);
         nint offset = (nint)ptr - (nint)WideStringMyPtr(self);
@@ -3111,11 +3111,11 @@ internal partial class Module
         uint capacity = (uint)(*(int*)((nint)self + 24));
         if (capacity < count)
         {
-            ushort* buffer = WideAllocatorAllocate((std.aw*)self, (count | 7u) + 1u);
+            ushort* buffer = WideAllocatorAllocate((std.WideAllocator*)self, (count | 7u) + 1u);
             WideCharMove(buffer, WideStringMyPtr(self), WideStringSize(self));
             if (8u <= capacity)
             {
-                WideAllocatorDeallocate((std.aw*)self, WideStringMyPtr(self), capacity + 1u);
+                WideAllocatorDeallocate((std.WideAllocator*)self, WideStringMyPtr(self), capacity + 1u);
             }
             *(int*)((nint)self + 4) = (int)buffer;
             *(int*)((nint)self + 24) = (int)(count | 7u);
@@ -3130,7 +3130,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe ushort* WideStringData(std.aq* self)
+    public static unsafe ushort* WideStringData(std.WideString* self)
     {
         nint data;
         if (8u <= (uint)(*(int*)((nint)self + 24)))
@@ -3144,27 +3144,27 @@ internal partial class Module
         return (ushort*)data;
     }
 
-    public static unsafe std.ax* WideStringValCtor(std.ax* self, std.aw* allocator)
+    public static unsafe std.WideStringVal* WideStringValCtor(std.WideStringVal* self, std.WideAllocator* allocator)
     {
         return self;
     }
 
-    public static unsafe std.aw* WideAllocatorCtor(std.aw* self)
+    public static unsafe std.WideAllocator* WideAllocatorCtor(std.WideAllocator* self)
     {
         return self;
     }
 
-    public static unsafe std.aw* WideAllocatorCtor(std.aw* self, std.aw* other)
+    public static unsafe std.WideAllocator* WideAllocatorCtor(std.WideAllocator* self, std.WideAllocator* other)
     {
         return self;
     }
 
-    public static unsafe uint WideStringLength(std.aq* self)
+    public static unsafe uint WideStringLength(std.WideString* self)
     {
         return (uint)(*(int*)((nint)self + 20));
     }
 
-    public static unsafe ushort* WideStringMyPtr(std.aq* self)
+    public static unsafe ushort* WideStringMyPtr(std.WideString* self)
     {
         nint data;
         if (8u <= (uint)(*(int*)((nint)self + 24)))
@@ -3178,30 +3178,30 @@ internal partial class Module
         return (ushort*)data;
     }
 
-    public static unsafe void WideAllocatorDeallocate(std.aw* self, ushort* ptr, uint count)
+    public static unsafe void WideAllocatorDeallocate(std.WideAllocator* self, ushort* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    public static unsafe uint WideStringMaxSize(std.aq* self)
+    public static unsafe uint WideStringMaxSize(std.WideString* self)
     {
         return 2147483646u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool WideStringInside(std.aq* self, ushort* ptr)
+    public static unsafe bool WideStringInside(std.WideString* self, ushort* ptr)
     {
-        std.aq* buffer;
+        std.WideString* buffer;
         int last, first;
         uint capacity = (uint)(*(int*)((nint)self + 24));
         if (8u <= capacity)
         {
-            buffer = (std.aq*)((nint)self + 4);
+            buffer = (std.WideString*)((nint)self + 4);
             first = *(int*)buffer;
         }
         else
         {
-            buffer = (std.aq*)((nint)self + 4);
+            buffer = (std.WideString*)((nint)self + 4);
             first = (int)buffer;
         }
         if (!((nuint)(nint)ptr < (uint)first))
@@ -3222,12 +3222,12 @@ internal partial class Module
         return false;
     }
 
-    public static unsafe ushort* WideAllocatorAllocate(std.aw* self, uint count)
+    public static unsafe ushort* WideAllocatorAllocate(std.WideAllocator* self, uint count)
     {
         return (ushort*)@new(count << 1);
     }
 
-    public static unsafe uint WideAllocatorMaxSize(std.aw* self)
+    public static unsafe uint WideAllocatorMaxSize(std.WideAllocator* self)
     {
         return 2147483647u;
     }
@@ -3354,13 +3354,13 @@ internal partial class Module
         InterlockedExchange((int*)ppThunk, (int)function);
     }
 
-    public static unsafe ATL.az* TempBufferCtor(ATL.az* self)
+    public static unsafe ATL.CTempBuffer* TempBufferCtor(ATL.CTempBuffer* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public static unsafe void TempBufferDestroy(ATL.az* self)
+    public static unsafe void TempBufferDestroy(ATL.CTempBuffer* self)
     {
         if (!(*(int*)self == (nint)self + 4))
         {
@@ -3368,12 +3368,12 @@ internal partial class Module
         }
     }
 
-    public static unsafe void TempBufferFreeHeap(ATL.az* self)
+    public static unsafe void TempBufferFreeHeap(ATL.CTempBuffer* self)
     {
         free((void*)*(int*)self);
     }
 
-    public static unsafe sbyte* TempBufferAllocate(ATL.az* self, uint nElements)
+    public static unsafe sbyte* TempBufferAllocate(ATL.CTempBuffer* self, uint nElements)
     {
         if (nElements > 128u)
         {
@@ -3386,7 +3386,7 @@ internal partial class Module
         return (sbyte*)*(int*)self;
     }
 
-    public static unsafe sbyte* TempBufferAllocateBytes(ATL.az* self, uint nBytes)
+    public static unsafe sbyte* TempBufferAllocateBytes(ATL.CTempBuffer* self, uint nBytes)
     {
         if (nBytes > 128u)
         {
@@ -3399,7 +3399,7 @@ internal partial class Module
         return (sbyte*)*(int*)self;
     }
 
-    public static unsafe void TempBufferAllocateHeap(ATL.az* self, uint nBytes)
+    public static unsafe void TempBufferAllocateHeap(ATL.CTempBuffer* self, uint nBytes)
     {
         sbyte* buffer = (sbyte*)malloc(nBytes);
         if (buffer == null)
@@ -3409,12 +3409,12 @@ internal partial class Module
         *(int*)self = (int)buffer;
     }
 
-    public static unsafe sbyte* TempBufferToPointer(ATL.az* self)
+    public static unsafe sbyte* TempBufferToPointer(ATL.CTempBuffer* self)
     {
         return (sbyte*)*(int*)self;
     }
 
-    public static unsafe void W2AInit(ATL.ba* self, ushort* psz, uint nCodePage)
+    public static unsafe void W2AInit(ATL.CW2A* self, ushort* psz, uint nCodePage)
     {
         if (psz == null)
         {
@@ -3456,7 +3456,7 @@ internal partial class Module
         AtlThrow((int)hr);
     }
 
-    public static unsafe void W2ADestroy(ATL.ba* self)
+    public static unsafe void W2ADestroy(ATL.CW2A* self)
     {
         uint buffer = (uint)(*(int*)self);
         if (!((int)buffer == (nint)self + 4))
@@ -3465,7 +3465,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe sbyte* W2AToPointer(ATL.ba* self)
+    public static unsafe sbyte* W2AToPointer(ATL.CW2A* self)
     {
         return (sbyte*)*(int*)self;
     }
@@ -3480,9 +3480,9 @@ internal partial class Module
         return (HINSTANCE__*)*(int*)((nint)self + 4);
     }
 
-    public static unsafe void* SafeAllocaAllocate(ATL._ATL_SAFE_ALLOCA_IMPL.aj* self, uint nRequestedSize)
+    public static unsafe void* SafeAllocaAllocate(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* self, uint nRequestedSize)
     {
-        ATL._ATL_SAFE_ALLOCA_IMPL.aj.CAtlSafeAllocBufferNode* node = (ATL._ATL_SAFE_ALLOCA_IMPL.aj.CAtlSafeAllocBufferNode*)malloc(nRequestedSize + 8u);
+        ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* node = (ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode*)malloc(nRequestedSize + 8u);
         if (node == null)
         {
             return null;
@@ -3492,12 +3492,12 @@ internal partial class Module
         return (void*)((nint)node + 8);
     }
 
-    public static unsafe void* BufferNodeGetData(ATL._ATL_SAFE_ALLOCA_IMPL.aj.CAtlSafeAllocBufferNode* self)
+    public static unsafe void* BufferNodeGetData(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* self)
     {
         return (void*)((nint)self + 8);
     }
 
-    public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.aj* SafeAllocaCtor(ATL._ATL_SAFE_ALLOCA_IMPL.aj* self)
+    public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* SafeAllocaCtor(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* self)
     {
         *(int*)self = 0;
         return self;
@@ -3707,7 +3707,7 @@ internal partial class Module
 
     public static unsafe void SettingsMediumDoDataExchange(CSettingsMedium* self, CDataExchange* pDX)
     {
-        DDX_Text(pDX, 213, (ATL.d*)((nint)self + 136));
+        DDX_Text(pDX, 213, (ATL.CString*)((nint)self + 136));
         DDX_Check(pDX, 215, (int*)((nint)self + 140));
         CSettingsMedium* countField = (CSettingsMedium*)((nint)self + 144);
         DDX_Text(pDX, 216, (int*)countField);
@@ -3838,15 +3838,15 @@ internal partial class Module
         return WideChar;
     }
 
-    public static unsafe ATL.d* AnsiToCString(ATL.d* result, sbyte* ANSI, int nLength)
+    public static unsafe ATL.CString* AnsiToCString(ATL.CString* result, sbyte* ANSI, int nLength)
     {
         ss(result, ANSI);
         return result;
     }
 
-    public static unsafe void ss(ATL.d* self, sbyte* pszSrc)
+    public static unsafe void ss(ATL.CString* self, sbyte* pszSrc)
     {
-        SimpleStringAttach((ATL.w*)self, StringMgrGetNilString(GetStringManager()));
+        SimpleStringAttach((ATL.CSimpleString*)self, StringMgrGetNilString(GetStringManager()));
         if (!CStringCheckImplicitLoad(self, pszSrc))
         {
             CStringAssignOp(self, pszSrc);
@@ -3854,7 +3854,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool CStringEquals(sbyte* psz1, ATL.d* str2)
+    public static unsafe bool CStringEquals(sbyte* psz1, ATL.CString* str2)
     {
         return _mbscmp((byte*)*(int*)str2, (byte*)psz1) == 0;
     }

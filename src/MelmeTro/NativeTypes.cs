@@ -97,9 +97,9 @@ namespace ATL
 {
     // CString: the address of its characters
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct d { }
+    internal struct CString { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct w { }
+    internal struct CSimpleString { }
     // +0 string manager, +4 length, +8 allocated length, +12 reference count
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct CStringData { }
@@ -110,12 +110,12 @@ namespace ATL
     [StructLayout(LayoutKind.Sequential, Size = 2)]
     internal struct ATLSTRINGRESOURCEIMAGE { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct av { }
+    internal struct CSimpleWordArray { }
     // +0 buffer pointer, +4 a 128-byte inline buffer
     [StructLayout(LayoutKind.Sequential, Size = 132)]
-    internal struct az { }
+    internal struct CTempBuffer { }
     [StructLayout(LayoutKind.Sequential, Size = 132)]
-    internal struct ba { }
+    internal struct CW2A { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct CHandle { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -136,7 +136,7 @@ namespace ATL
 namespace ATL._ATL_SAFE_ALLOCA_IMPL
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct aj
+    internal struct CAtlSafeAllocBufferManager
     {
         // +0 next node; the data follows at +8
         [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -148,15 +148,14 @@ namespace std
 {
     // std::string: +4 inline chars or heap pointer, +20 length, +24 capacity
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct c { }
+    internal struct String { }
     // std::wstring: the same with 2-byte chars
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct aq { }
-    internal struct b { }
-    internal struct x { }
-    internal struct y { }
-    internal struct aw { }
-    internal struct ax { }
+    internal struct WideString { }
+    internal struct Allocator { }
+    internal struct StringVal { }
+    internal struct WideAllocator { }
+    internal struct WideStringVal { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct locale { }
     internal struct _Lockit { }

@@ -7,7 +7,7 @@ public class StringTests
     [Fact]
     public unsafe void ShortStdStringIsBuiltCopiedAndReadBack()
     {
-        std.c source, copy;
+        std.String source, copy;
         fixed (byte* text = Encoding.ASCII.GetBytes("MelmeTro disc\0"))
         {
             Module.StringCtor(&source, (sbyte*)text);
