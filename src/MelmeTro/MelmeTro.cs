@@ -1590,23 +1590,23 @@ internal partial class Module
 
     public static unsafe ATL.CString* GetDrive(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.CString*)self, result, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
+        CStringMid((ATL.CString*)self, result, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
         return result;
     }
 
     public static unsafe ATL.CString* GetDirectory(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.CString*)self, result, *(int*)((nint)self + 12), *(int*)((nint)self + 16));
+        CStringMid((ATL.CString*)self, result, *(int*)((nint)self + 12), *(int*)((nint)self + 16));
         return result;
     }
 
     public static unsafe ATL.CString* GetFileName(CPathSplit* self, ATL.CString* result)
     {
-        sn((ATL.CString*)self, result, *(int*)((nint)self + 20), *(int*)((nint)self + 24));
+        CStringMid((ATL.CString*)self, result, *(int*)((nint)self + 20), *(int*)((nint)self + 24));
         return result;
     }
 
-    public static unsafe ATL.CString* sn(ATL.CString* self, ATL.CString* result, int iFirst, int nCount)
+    public static unsafe ATL.CString* CStringMid(ATL.CString* self, ATL.CString* result, int iFirst, int nCount)
     {
         ATL.CStringData* data = SimpleStringGetData((ATL.CSimpleString*)self);
         int length = *(int*)((nint)data + 4);
@@ -1724,7 +1724,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te((ATL.CSimpleString*)self, pszSrc, length);
+        SimpleStringSetString((ATL.CSimpleString*)self, pszSrc, length);
         return self;
     }
 
@@ -1739,11 +1739,11 @@ internal partial class Module
 
     public static unsafe ATL.CString* CStringCtor(ATL.CString* self, sbyte* pch, int nLength, ATL.IAtlStringMgr* pStringMgr)
     {
-        td((ATL.CSimpleString*)self, pch, nLength, pStringMgr);
+        SimpleStringCtor((ATL.CSimpleString*)self, pch, nLength, pStringMgr);
         return self;
     }
 
-    public static unsafe void td(ATL.CSimpleString* self, sbyte* pchSrc, int nLength, ATL.IAtlStringMgr* pStringMgr)
+    public static unsafe void SimpleStringCtor(ATL.CSimpleString* self, sbyte* pchSrc, int nLength, ATL.IAtlStringMgr* pStringMgr)
     {
         ATL.CStringData* data = StringMgrAllocate(pStringMgr, nLength);
         if (data == null)
@@ -1766,7 +1766,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te(self, pszSrc, length);
+        SimpleStringSetString(self, pszSrc, length);
         return self;
     }
 
@@ -1813,10 +1813,10 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te(self, pszSrc, length);
+        SimpleStringSetString(self, pszSrc, length);
     }
 
-    public static unsafe void te(ATL.CSimpleString* self, sbyte* pszSrc, int nLength)
+    public static unsafe void SimpleStringSetString(ATL.CSimpleString* self, sbyte* pszSrc, int nLength)
     {
         ATL.CStringData* data = SimpleStringGetData(self);
         if (nLength == 0)
@@ -2083,7 +2083,7 @@ internal partial class Module
         }
         if (*(int*)((nint)data + 12) > 1)
         {
-            vg(self, nLength);
+            SimpleStringFork(self, nLength);
         }
         else
         {
@@ -2103,12 +2103,12 @@ internal partial class Module
                 {
                     newLength = nLength;
                 }
-                vh(self, newLength);
+                SimpleStringReallocate(self, newLength);
             }
         }
     }
 
-    public static unsafe void vg(ATL.CSimpleString* self, int nLength)
+    public static unsafe void SimpleStringFork(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* oldData = SimpleStringGetData(self);
         int oldLength = *(int*)((nint)oldData + 4);
@@ -2123,7 +2123,7 @@ internal partial class Module
         SimpleStringAttach(self, newData);
     }
 
-    public static unsafe void vh(ATL.CSimpleString* self, int nLength)
+    public static unsafe void SimpleStringReallocate(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* data = SimpleStringGetData(self);
         if (nLength <= *(int*)((nint)data + 8))
@@ -2202,11 +2202,11 @@ internal partial class Module
 
     public static unsafe ATL.CString* CStringAssignOp(ATL.CString* self, ATL.CString* strSrc)
     {
-        vs((ATL.CSimpleString*)self, (ATL.CSimpleString*)strSrc);
+        SimpleStringAssignOp((ATL.CSimpleString*)self, (ATL.CSimpleString*)strSrc);
         return self;
     }
 
-    public static unsafe void vs(ATL.CSimpleString* self, ATL.CSimpleString* strSrc)
+    public static unsafe void SimpleStringAssignOp(ATL.CSimpleString* self, ATL.CSimpleString* strSrc)
     {
         ATL.CStringData* srcData = SimpleStringGetData(strSrc);
         ATL.CStringData* oldData = SimpleStringGetData(self);
@@ -2216,11 +2216,11 @@ internal partial class Module
         }
         if (StringDataIsLocked(oldData) || *(int*)srcData != *(int*)oldData)
         {
-            te(self, SimpleStringGetString(strSrc), *(int*)((nint)srcData + 4));
+            SimpleStringSetString(self, SimpleStringGetString(strSrc), *(int*)((nint)srcData + 4));
         }
         else
         {
-            ATL.CStringData* newData = vv(srcData);
+            ATL.CStringData* newData = SimpleStringCloneData(srcData);
             StringDataRelease(oldData);
             SimpleStringAttach(self, newData);
         }
@@ -2245,7 +2245,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe ATL.CStringData* vv(ATL.CStringData* pData)
+    public static unsafe ATL.CStringData* SimpleStringCloneData(ATL.CStringData* pData)
     {
         ATL.IAtlStringMgr* manager = StringMgrClone((ATL.IAtlStringMgr*)*(int*)pData);
         if (!StringDataIsLocked(pData) && manager == (ATL.IAtlStringMgr*)*(int*)pData)
@@ -2276,7 +2276,7 @@ internal partial class Module
             instance = AfxFindStringResourceHandle(id);
             if (instance != null)
             {
-                vy(self, instance, id);
+                CStringLoadString(self, instance, id);
             }
             result = true;
         }
@@ -2290,10 +2290,10 @@ internal partial class Module
         {
             return 0;
         }
-        return vy(self, instance, nID);
+        return CStringLoadString(self, instance, nID);
     }
 
-    public static unsafe int vy(ATL.CString* self, HINSTANCE__* hInstance, uint nID)
+    public static unsafe int CStringLoadString(ATL.CString* self, HINSTANCE__* hInstance, uint nID)
     {
         ATL.ATLSTRINGRESOURCEIMAGE* image = GetStringResourceImage(hInstance, nID);
         if (image == null)
@@ -2320,10 +2320,10 @@ internal partial class Module
         {
             return null;
         }
-        return wb(hInstance, resource, id);
+        return GetStringResourceImage(hInstance, resource, id);
     }
 
-    public static unsafe ATL.ATLSTRINGRESOURCEIMAGE* wb(HINSTANCE__* hInstance, HRSRC__* hResource, uint id)
+    public static unsafe ATL.ATLSTRINGRESOURCEIMAGE* GetStringResourceImage(HINSTANCE__* hInstance, HRSRC__* hResource, uint id)
     {
         ATL.ATLSTRINGRESOURCEIMAGE* image = (ATL.ATLSTRINGRESOURCEIMAGE*)LockResource(LoadResource(hInstance, hResource));
         if (image == null)
@@ -2353,7 +2353,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te((ATL.CSimpleString*)self, pszSrc, length);
+        SimpleStringSetString((ATL.CSimpleString*)self, pszSrc, length);
         return self;
     }
 
@@ -2368,7 +2368,7 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te(self, pszSrc, length);
+        SimpleStringSetString(self, pszSrc, length);
         return self;
     }
 
@@ -2383,12 +2383,12 @@ internal partial class Module
         {
             length = (int)strlen(pszSrc);
         }
-        te(self, pszSrc, length);
+        SimpleStringSetString(self, pszSrc, length);
     }
 
     public static unsafe ATL.CString* CStringCtor(ATL.CString* self, ATL.CString* strSrc)
     {
-        ATL.CStringData* data = vv((ATL.CStringData*)(*(int*)strSrc - 16));
+        ATL.CStringData* data = SimpleStringCloneData((ATL.CStringData*)(*(int*)strSrc - 16));
         *(int*)self = (int)((nint)data + 16);
         return self;
     }
@@ -2396,7 +2396,7 @@ internal partial class Module
     public static unsafe ATL.CSimpleString* SimpleStringCopyCtor(ATL.CSimpleString* self, ATL.CSimpleString* strSrc)
     {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)strSrc - 16);
-        *(int*)self = (int)((nint)vv(data) + 16);
+        *(int*)self = (int)((nint)SimpleStringCloneData(data) + 16);
         return self;
     }
 
@@ -3840,11 +3840,11 @@ internal partial class Module
 
     public static unsafe ATL.CString* AnsiToCString(ATL.CString* result, sbyte* ANSI, int nLength)
     {
-        ss(result, ANSI);
+        CStringCtor(result, ANSI);
         return result;
     }
 
-    public static unsafe void ss(ATL.CString* self, sbyte* pszSrc)
+    public static unsafe void CStringCtor(ATL.CString* self, sbyte* pszSrc)
     {
         SimpleStringAttach((ATL.CSimpleString*)self, StringMgrGetNilString(GetStringManager()));
         if (!CStringCheckImplicitLoad(self, pszSrc))
