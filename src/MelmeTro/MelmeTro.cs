@@ -1733,7 +1733,7 @@ internal partial class Module
         *(int*)((nint)self + 24) = 15;
         *(int*)((nint)self + 20) = 0;
         *(sbyte*)((nint)self + 4) = 0;
-        sy(self, right, 0u, uint.MaxValue);
+        StringAssign(self, right, 0u, uint.MaxValue);
         return self;
     }
 
@@ -2682,11 +2682,11 @@ internal partial class Module
     {
         int impl = *(int*)right;
         *(int*)self = impl;
-        yl(impl);
+        LocaleFacetIncref(impl);
         return self;
     }
 
-    public static unsafe void yl(int impl)
+    public static unsafe void LocaleFacetIncref(int impl)
     {
         std._Lockit lockit;
         LockitCtor(&lockit, 0);
@@ -2727,7 +2727,7 @@ internal partial class Module
         {
             if (StringLength(inStr) != 0u)
             {
-                byte[] bytes = yp(inStr);
+                byte[] bytes = StringToBytes(inStr);
                 result = new System.Text.UTF8Encoding().GetString(bytes);
             }
         }
@@ -2738,7 +2738,7 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe byte[] yp(std.String* inStr)
+    public static unsafe byte[] StringToBytes(std.String* inStr)
     {
         byte[] bytes = new byte[StringLength(inStr)];
         Marshal.Copy((IntPtr)StringMyPtr(inStr), bytes, 0, bytes.Length);
@@ -2875,7 +2875,7 @@ internal partial class Module
         *(int*)((nint)self + 20) = 0;
         *(sbyte*)((nint)self + 4) = 0;
         uint length = strlen(ptr);
-        sy(self, ptr, length);
+        StringAssign(self, ptr, length);
         return self;
     }
 
@@ -2892,13 +2892,13 @@ internal partial class Module
 
     public static unsafe std.String* StringAssignOp(std.String* self, std.String* right)
     {
-        return sy(self, right, 0u, uint.MaxValue);
+        return StringAssign(self, right, 0u, uint.MaxValue);
     }
 
     public static unsafe std.String* StringAssignOp(std.String* self, sbyte* ptr)
     {
         uint length = strlen(ptr);
-        return sy(self, ptr, length);
+        return StringAssign(self, ptr, length);
     }
 
     public static unsafe sbyte* StringData(std.String* self)
@@ -2939,7 +2939,7 @@ internal partial class Module
         *(int*)((nint)self + 24) = 7;
         *(int*)((nint)self + 20) = 0;
         *(short*)((nint)self + 4) = 0;
-        aaa(self, right, 0u, uint.MaxValue);
+        WideStringAssign(self, right, 0u, uint.MaxValue);
         return self;
     }
 
@@ -2948,7 +2948,7 @@ internal partial class Module
         *(int*)((nint)self + 24) = 7;
         *(int*)((nint)self + 20) = 0;
         *(short*)((nint)self + 4) = 0;
-        aaa(self, ptr, wcslen(ptr));
+        WideStringAssign(self, ptr, wcslen(ptr));
         return self;
     }
 
@@ -2965,7 +2965,7 @@ internal partial class Module
 
     public static unsafe std.WideString* WideStringAssignOp(std.WideString* self, ushort* ptr)
     {
-        return aaa(self, ptr, wcslen(ptr));
+        return WideStringAssign(self, ptr, wcslen(ptr));
     }
 
     public static unsafe ushort* WideStringCStr(std.WideString* self)
@@ -2989,16 +2989,16 @@ internal partial class Module
 
     public static unsafe std.String* StringAssign(std.String* self, std.String* right)
     {
-        return sy(self, right, 0u, uint.MaxValue);
+        return StringAssign(self, right, 0u, uint.MaxValue);
     }
 
     public static unsafe std.String* StringAssign(std.String* self, sbyte* ptr)
     {
         uint length = strlen(ptr);
-        return sy(self, ptr, length);
+        return StringAssign(self, ptr, length);
     }
 
-    public static unsafe std.String* sy(std.String* self, std.String* right, uint pos, uint count)
+    public static unsafe std.String* StringAssign(std.String* self, std.String* right, uint pos, uint count)
     {
         uint size = StringSize(right);
         if (size < pos)
@@ -3009,10 +3009,10 @@ internal partial class Module
         {
             count = size - pos;
         }
-        return sy(self, StringMyPtr(right) + pos, count);
+        return StringAssign(self, StringMyPtr(right) + pos, count);
     }
 
-    public static unsafe std.String* sy(std.String* self, sbyte* ptr, uint count)
+    public static unsafe std.String* StringAssign(std.String* self, sbyte* ptr, uint count)
     {
         bool inside = StringInside(self, ptr);
         nint offset = (nint)ptr - (nint)StringMyPtr(self);
@@ -3083,10 +3083,10 @@ internal partial class Module
 
     public static unsafe std.WideString* WideStringAssign(std.WideString* self, ushort* ptr)
     {
-        return aaa(self, ptr, wcslen(ptr));
+        return WideStringAssign(self, ptr, wcslen(ptr));
     }
 
-    public static unsafe std.WideString* aaa(std.WideString* self, std.WideString* right, uint pos, uint count)
+    public static unsafe std.WideString* WideStringAssign(std.WideString* self, std.WideString* right, uint pos, uint count)
     {
         uint size = WideStringSize(right);
         if (size < pos)
@@ -3097,10 +3097,10 @@ internal partial class Module
         {
             count = size - pos;
         }
-        return aaa(self, WideStringMyPtr(right) + pos, count);
+        return WideStringAssign(self, WideStringMyPtr(right) + pos, count);
     }
 
-    public static unsafe std.WideString* aaa(std.WideString* self, ushort* ptr, uint count)
+    public static unsafe std.WideString* WideStringAssign(std.WideString* self, ushort* ptr, uint count)
     {
         bool inside = WideStringInside(self, ptr);
         nint offset = (nint)ptr - (nint)WideStringMyPtr(self);
