@@ -1664,7 +1664,7 @@ internal partial class Module
 
     private static uint m_nApplySettingsMessage;
 
-    public static unsafe uint da
+    public static unsafe uint ApplySettingsMessage
     {
         get
         {
@@ -1684,10 +1684,10 @@ internal partial class Module
         switch (nEventType)
         {
             case 32768:
-                SendMessageA((HWND__*)*(int*)((nint)self + 28), da, 0u, 0);
+                SendMessageA((HWND__*)*(int*)((nint)self + 28), ApplySettingsMessage, 0u, 0);
                 return 1;
             case 32772:
-                PostMessageA((HWND__*)*(int*)((nint)self + 28), da, 0u, 0);
+                PostMessageA((HWND__*)*(int*)((nint)self + 28), ApplySettingsMessage, 0u, 0);
                 return 1;
         }
         return CWndDefault((CWnd*)self);
@@ -1696,17 +1696,17 @@ internal partial class Module
     public static unsafe int BurnDlgOnApplySettings(CBurnDlg* self, uint wParam, int lParam)
     {
         Sleep(wParam);
-        adj((CSettingsBurning*)((nint)self + 440));
+        SettingsBurningLoadOptions((CSettingsBurning*)((nint)self + 440));
         return 0;
     }
 
     public static unsafe int BurnDlgOnFinished(CBurnDlg* self, uint wParam, int lParam)
     {
-        sf(self);
+        BurnDlgFinish(self);
         return 0;
     }
 
-    public static unsafe void sf(CBurnDlg* self)
+    public static unsafe void BurnDlgFinish(CBurnDlg* self)
     {
         BurnDlgSetProgress(self, 0f, true);
         BurnDlgSetBufferProgress(self, 0f, true);
@@ -1987,11 +1987,11 @@ internal partial class Module
 
     public static unsafe SOptions* SOptionsCtor(SOptions* self)
     {
-        ul(self);
+        SOptionsClear(self);
         return self;
     }
 
-    public static unsafe void ul(SOptions* self)
+    public static unsafe void SOptionsClear(SOptions* self)
     {
         *self = default;
     }
@@ -2468,28 +2468,28 @@ internal partial class Module
 
     public static unsafe void EraseDlgOnDestroy(CEraseDlg* self)
     {
-        SetProcessEventCallback(ew, ev);
-        ew = 0;
-        ev = 0;
-        SetEraseDoneEventCallback(eu, et);
-        eu = 0;
-        et = 0;
+        SetProcessEventCallback(m_pOldProcessEventCallback, m_pOldProcessEventUserData);
+        m_pOldProcessEventCallback = 0;
+        m_pOldProcessEventUserData = 0;
+        SetEraseDoneEventCallback(m_pOldEraseDoneEventCallback, m_pOldEraseDoneEventUserData);
+        m_pOldEraseDoneEventCallback = 0;
+        m_pOldEraseDoneEventUserData = 0;
         CWndOnDestroy((CWnd*)self);
     }
 
     public static unsafe void EraseDlgOnQuickErase(CEraseDlg* self)
     {
-        wu(self, true);
+        EraseDlgStartErase(self, true);
     }
 
     public static unsafe void EraseDlgOnFullErase(CEraseDlg* self)
     {
-        wu(self, false);
+        EraseDlgStartErase(self, false);
     }
 
-    public static nint ew, ev, eu, et;
+    public static nint m_pOldProcessEventCallback, m_pOldProcessEventUserData, m_pOldEraseDoneEventCallback, m_pOldEraseDoneEventUserData;
 
-    public static unsafe void wu(CEraseDlg* self, bool bQuick)
+    public static unsafe void EraseDlgStartErase(CEraseDlg* self, bool bQuick)
     {
         CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 201), 0);
         CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 221), 0);
@@ -2497,10 +2497,10 @@ internal partial class Module
         CWndEnableWindow(CWndGetDlgItem((CWnd*)self, 2), 0);
         *(int*)((nint)self + 124) = 1;
         EraseDlgSetProgress(self, 0f, true);
-        ew = Marshal.GetFunctionPointerForDelegate(m_pfnOnProcessEvent);
-        ev = 0;
-        eu = 0;
-        et = 0;
+        m_pOldProcessEventCallback = Marshal.GetFunctionPointerForDelegate(m_pfnOnProcessEvent);
+        m_pOldProcessEventUserData = 0;
+        m_pOldEraseDoneEventCallback = 0;
+        m_pOldEraseDoneEventUserData = 0;
         SetProcessEventCallback(Marshal.GetFunctionPointerForDelegate(m_pfnEraseDlgOnProcessEvent), (nint)self);
         SetEraseDoneEventCallback(Marshal.GetFunctionPointerForDelegate(m_pfnEraseDlgOnEraseDone), (nint)self);
         m_nLastError = Erase(bQuick ? (sbyte)1 : (sbyte)0);
@@ -3332,18 +3332,18 @@ internal partial class Module
         return self;
     }
 
-    public static uint ia;
-    public static bool ib;
+    public static uint m_nPlatformThunkInit;
+    public static bool m_bWin9x;
 
     public static unsafe void InitPlatformThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
     {
-        if ((ia & 1u) == 0u)
+        if ((m_nPlatformThunkInit & 1u) == 0u)
         {
-            ia = ia | 1u;
-            ib = (GetVersion() >> 31 & 1u) != 0u;
+            m_nPlatformThunkInit = m_nPlatformThunkInit | 1u;
+            m_bWin9x = (GetVersion() >> 31 & 1u) != 0u;
         }
         void* function;
-        if (ib)
+        if (m_bWin9x)
         {
             function = pfnWin9x;
         }
@@ -3604,7 +3604,7 @@ internal partial class Module
         SetBurnSpeed(SendMessageA((HWND__*)*(int*)((nint)self + 180), 336u, (uint)selection, 0));
     }
 
-    public static unsafe void adj(CSettingsBurning* self)
+    public static unsafe void SettingsBurningLoadOptions(CSettingsBurning* self)
     {
         if (*(int*)((nint)self + 28) != 0)
         {
