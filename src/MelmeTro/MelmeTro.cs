@@ -1580,7 +1580,7 @@ internal partial class Module
 
     public static unsafe sbyte* CharMove(sbyte* first1, sbyte* first2, uint count)
     {
-        return (sbyte*)memmove((void*)first1, (void*)first2, count);
+        return (sbyte*)memmove(first1, first2, count);
     }
 
     public static unsafe std._String_base* StringBaseCopy(std._String_base* self, std._String_base* other)
@@ -1871,7 +1871,7 @@ internal partial class Module
 
     public static unsafe void AllocatorDeallocate(std.Allocator* self, sbyte* ptr, uint count)
     {
-        delete((void*)ptr);
+        delete(ptr);
     }
 
     public static unsafe uint StringMaxSize(std.String* self)
@@ -2228,7 +2228,7 @@ internal partial class Module
 
     public static unsafe void CopyCharsOverlapped(sbyte* pchDest, sbyte* pchSrc, int nChars)
     {
-        memmove((void*)pchDest, (void*)pchSrc, (uint)nChars);
+        memmove(pchDest, pchSrc, (uint)nChars);
     }
 
     public static unsafe void StringDataAddRef(ATL.CStringData* self)
@@ -2593,7 +2593,7 @@ internal partial class Module
 
     public static unsafe void WinModuleRemoveAllAtoms(ATL._ATL_WIN_MODULE70* self)
     {
-        ATL._ATL_WIN_MODULE70* atoms = (ATL._ATL_WIN_MODULE70*)((nint)self + 32);
+        ATL.CSimpleWordArray* atoms = (ATL.CSimpleWordArray*)((nint)self + 32);
         uint data = (uint)(*(int*)atoms);
         if (data != 0u)
         {
@@ -2641,7 +2641,7 @@ internal partial class Module
 
     public static unsafe ushort* wmemmove(ushort* _S1, ushort* _S2, uint _N)
     {
-        return (ushort*)memmove((void*)_S1, (void*)_S2, _N << 1);
+        return (ushort*)memmove(_S1, _S2, _N << 1);
     }
 
     public static unsafe void WideCharAssign(ushort* left, ushort* right)
@@ -2656,7 +2656,7 @@ internal partial class Module
 
     public static unsafe ushort* WideCharMove(ushort* first1, ushort* first2, uint count)
     {
-        return (ushort*)memmove((void*)first1, (void*)first2, count << 1);
+        return (ushort*)memmove(first1, first2, count << 1);
     }
 
     public static unsafe uint CharLength(sbyte* first)
@@ -3180,7 +3180,7 @@ internal partial class Module
 
     public static unsafe void WideAllocatorDeallocate(std.WideAllocator* self, ushort* ptr, uint count)
     {
-        delete((void*)ptr);
+        delete(ptr);
     }
 
     public static unsafe uint WideStringMaxSize(std.WideString* self)
@@ -3709,9 +3709,9 @@ internal partial class Module
     {
         DDX_Text(pDX, 213, (ATL.CString*)((nint)self + 136));
         DDX_Check(pDX, 215, (int*)((nint)self + 140));
-        CSettingsMedium* countField = (CSettingsMedium*)((nint)self + 144);
-        DDX_Text(pDX, 216, (int*)countField);
-        DDV_MinMaxInt(pDX, *(int*)countField, 1, 99);
+        int* countField = (int*)((nint)self + 144);
+        DDX_Text(pDX, 216, countField);
+        DDV_MinMaxInt(pDX, *countField, 1, 99);
     }
 
     public static unsafe void SpinSetRange(CSpinButtonCtrl* self, short nLower, short nUpper)
