@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using MelmeTro;
 using Xunit;
 
-// One class: the jobs share Burner's statics (the instance GetClass returns, the engine's callbacks).
+// One class: its tests share Burner's statics (the instance GetClass returns, the engine's callbacks).
 public class BurnerTests
 {
     [Fact]
